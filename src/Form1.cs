@@ -1,0 +1,860 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Data;
+using System.Net;
+using System.IO;
+using System.Net.Mail;
+using System.Threading;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Linq;
+using System.Data.SqlClient;
+using System.IO.Compression;
+using System.Net.NetworkInformation;
+using System.Data.OleDb;
+
+
+namespace FTP_upload
+{
+    public partial class Form1 : Form
+    {
+        string ftpnr = ""; 
+        string infozwww="";
+
+        public Form1()
+        {
+            InitializeComponent();
+           
+            wczytajftp();
+            wczytajinfozwww();
+            MaximizeBox = false;
+            AppSettingManager.InitAppSettingManager();
+        }
+
+       
+
+        void Form1_Load(object sender, EventArgs e)
+        {
+            versja.Text += Application.ProductVersion.ToString();
+            txtsqlkatalog.Text = AppSettingManager.GetApplicationSettingActual("sqlkatalog_s");
+            txtsqlserwer.Text = AppSettingManager.GetApplicationSettingActual("sqlserwer_s");
+            txtsqllogin.Text = AppSettingManager.GetApplicationSettingActual("sqllogin_s");
+            txtsqlhaslo.Text = AppSettingManager.GetApplicationSettingActual("sqlhaslo_s");
+            txtuser_r.Text = AppSettingManager.GetApplicationSettingActual("user_r_s");
+            txtpass_r.Text = AppSettingManager.GetApplicationSettingActual("pass_r_s");
+            txtOpis.Text = AppSettingManager.GetApplicationSettingActual("opis_s");
+            txtUzytkownik.Text = AppSettingManager.GetApplicationSettingActual("user_s");
+            txtHaslo.Text = AppSettingManager.GetApplicationSettingActual("haslo_s");
+
+            if (AppSettingManager.GetApplicationSettingActual("pasive_s") == "False")
+            {
+                pasiv.Checked = false; 
+            }
+            if (AppSettingManager.GetApplicationSettingActual("raport_s") == "True")
+            {
+                chkraport.Checked = true; 
+            }
+            if (AppSettingManager.GetApplicationSettingActual("sqllog_s") == "True")
+            {
+                chsqllogowaniewindows.Checked = true; 
+            }
+
+            
+           
+            txtemailsend.Text = AppSettingManager.GetApplicationSettingActual("emailsend_s");
+            txtport.Text = AppSettingManager.GetApplicationSettingActual("port_s");
+           
+            dniUpDown.Value = Convert.ToDecimal(AppSettingManager.GetApplicationSettingActual("dniupdown_s"));
+            czas_dlaHarWind.Value = Convert.ToDateTime(AppSettingManager.GetApplicationSettingActual("czasH_s"));
+           
+            if (AppSettingManager.GetApplicationSettingActual("harmonwindows_s") == "True")
+            {
+                chharmonogramwindows.Checked = true;
+            }
+
+
+            //wczytaj pliki
+            if (AppSettingManager.GetApplicationSettingActual("pliki_s") != "")
+            {
+                string pobieralnik = AppSettingManager.GetApplicationSettingActual("pliki_s");
+                pobieralnik = pobieralnik.Remove(pobieralnik.Length - 1, 1);
+
+                char rozpoznaj = ',';
+                string[] pliki = pobieralnik.Split(rozpoznaj);
+
+                for (int i = 0; i < pliki.Count(); i++)
+                {
+                    lbPliki.Items.Add(pliki[i]);
+                }
+            }
+
+
+            //wczytaj bazy do listy
+            if (AppSettingManager.GetApplicationSettingActual("bazy_s") != "")
+            {
+                string pobieralnik = AppSettingManager.GetApplicationSettingActual("bazy_s");
+                pobieralnik = pobieralnik.Remove(pobieralnik.Length - 1, 1);
+
+                char rozpoznaj = ',';
+                string[] bazy = pobieralnik.Split(rozpoznaj);
+
+                for (int i = 0; i < bazy.Count(); i++)
+                {
+                    lbsqlbazy.Items.Add(bazy[i]);
+                }
+            }
+
+           
+
+            //domyslny port
+            if (txtport.Text == "")
+            {
+                    txtport.Text = "25";
+            }
+
+
+            //wywolaj nasluch parametrów:
+
+            string[] parametry = System.Environment.GetCommandLineArgs();
+
+            if (parametry.Length > 1)
+            { 
+                //wykonaj proces:
+                for (int i = 1; i < parametry.Length; i++)
+                {
+                    if (i == 1)
+                    {
+                        btsql_wykonajarchiwizace_Click( sender,  e);
+                        zaladuj();
+                        
+                        Application.Exit();
+                    }
+                }
+            }
+
+        }
+
+        public void zatrzymaj()
+        {
+
+        }
+        // ==SERWER SQL ARCHIWIZACJA BACKUP -->
+        private void btnZaladuj_Click(object sender, EventArgs e)
+        {
+
+            //archiwizacja baz sql
+            btsql_wykonajarchiwizace_Click(sender, e);
+
+            //ładuj
+           zaladuj();
+
+        }
+        //-----
+
+        private void zaladuj()
+        {
+            txtwynik.Text = "Wysyłka z dn.: " + DateTime.Now + "\r\n";
+            int nIlePlikow = lbPliki.Items.Count;
+            int nILeJuzWyslano = 0;
+
+            label5.Text = "Postęp ładowania plików na serwer FTP";
+            progressBar1.Visible = true;
+            //-------------------------------------------------
+
+            double iloscMB = 0;
+
+            foreach (string nazwa in lbPliki.Items)
+            {
+                //pobrana nazwa programu wraz ze sciezka
+                System.IO.FileInfo z = new System.IO.FileInfo(nazwa);
+
+                //miejsce docelowe naszego pliku na serwerze FPT
+                string FTPArchiwumZmodyfikowanePrzed = "ftp://" + ftpnr.ToString() + "/" + DateTime.Today.DayOfWeek + "/" + z.Name;
+               
+
+                try
+                {
+                    //okreslenie wielkosci pliku
+                    double iloscMBwysylane;
+
+                    iloscMBwysylane = (z.Length * 1.0 / (1024 * 1024));
+                    iloscMB += iloscMBwysylane;
+
+                    //utworz zadanie typu FTP
+                    FtpWebRequest zapytanieFTP =  (FtpWebRequest)WebRequest.Create(new Uri( "ftp://" + ftpnr.ToString() + "/" + DateTime.Today.DayOfWeek + "/" + z.Name));
+
+                    //okreslenie parametrów zadania
+                    zapytanieFTP.Credentials = new NetworkCredential(txtUzytkownik.Text, txtHaslo.Text+"FTP_PASSWORD_SUFFIX_PLACEHOLDER");
+                    zapytanieFTP.KeepAlive = false;
+                    zapytanieFTP.Method = "STOR";
+                    zapytanieFTP.UseBinary = true;
+                    zapytanieFTP.Proxy = null;
+                    zapytanieFTP.ContentLength = z.Length;
+                   
+
+                    //pasywny / aktywny
+                    if (pasiv.Checked)
+                        zapytanieFTP.UsePassive = true;
+                    if (!pasiv.Checked)
+                        zapytanieFTP.UsePassive = false;
+
+
+                    //utwórz bufor do wysyłąnia plików porcjami
+                    int bufforSize = 512;
+                    byte[] buffor = new byte[bufforSize];
+
+
+                    // otwórz strumien do odczytu pliku lokalnego
+
+                    FileStream plikDysk = z.OpenRead();
+
+                    try
+                    {
+                        // girnik FPT i wyślij dane
+                        Stream StrumienFTP = zapytanieFTP.GetRequestStream();
+
+                        int zatrzask = plikDysk.Read(buffor, 0, bufforSize);
+
+                        while (zatrzask != 0)
+                        {
+                            StrumienFTP.Write(buffor, 0, zatrzask);
+                            zatrzask = plikDysk.Read(buffor, 0, bufforSize);
+                        }
+
+                        //nazwa pliku i wielkość:
+                        txtwynik.Text += "Wysłano " + nazwa + " wielkość pliku: " + string.Format("{0:0.0000}", iloscMBwysylane) + "MB\r\n";
+                        txtwynik.Refresh(); //odświerz pole 
+
+                        //zamknij strumienie
+                        try
+                        {
+                            plikDysk.Close();
+                            StrumienFTP.Close();
+                            txtwynik.Text += "OK 1a \r\n";
+                        }
+                        catch
+                        {
+                            txtwynik.Text += "OK 1b \r\n";
+
+                        }
+
+                    }
+                    catch (System.Exception blad)
+                    {
+                        txtwynik.Text += "NIE WYSŁANO PLIKU / Błąd 2 : " + blad.Message + "\r\n";
+
+                    }
+
+                }
+                catch (System.Exception blad)
+                {
+                    txtwynik.Text += "NIE WYSŁANO PLIKU / Błąd 1: " + blad.Message + "\r\n";
+                }
+
+                nILeJuzWyslano++;
+                progressBar1.Value = (nILeJuzWyslano * 100) / nIlePlikow;
+            }
+
+            label5.Text = "Zakończono ładowanie plików";
+            progressBar1.Visible = false;
+
+            txtwynik.Text += "--Koniec wysyłania-- czas: " + DateTime.Now + ".\r\nIlość ZADEKLAROWANYCH danych: " + string.Format("{0:0.0000}", iloscMB) + "MB\r\n";
+
+            //potwierdzenia wysylane:
+            if (txtport.Text != "")
+            {
+
+                txtwynik.Text += "\r\nOpcja potwierdzenia = " + chkraport.Checked.ToString() + "  /  ";
+                txtwynik.Text += "Potwierdzenie wysłano na adres: " + txtemailsend.Text + " opis: " + txtOpis.Text + "\r\n";
+                txtwynik.Text += "\r\nWysłne przez: AUTO Kopia FTP " + versja.Text.ToString() + "\r\n";
+                txtwynik.Text += infozwww + "\r\n";
+                wyslij();
+            }
+           
+        }
+
+
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog okno = new OpenFileDialog();
+            okno.Filter = "Wszystkie pliki typu (" + txttyppliku.Text + ")|" + txttyppliku.Text;
+            if (okno.ShowDialog(this) == DialogResult.OK)
+            {
+                string plik_do_ftp = okno.FileName;
+                if (File.Exists(plik_do_ftp))
+                {
+                    lbPliki.Items.Add(plik_do_ftp);
+
+                }
+            }
+        }
+
+        private void zapisz_Click(object sender, EventArgs e)
+        {
+            zapisz_application();
+        }
+
+        private void czyscliste_Click(object sender, EventArgs e)
+        {
+            lbPliki.Items.Clear();
+            AppSettingManager.SetApplicattionSettingActual("pliki_s", "");
+        }
+
+        private void pasiv_checked(object sender, EventArgs e)
+        {
+
+        }
+
+        private void wyslij()
+        {
+            try
+            {
+
+                //uzyskaj parametry logowania SMTP
+                string Nadawca = "reports@backupservice.example";
+                string SMTPhost = "backupservice.example";
+
+                string userSMPT = "reports@backupservice.example";
+                string passSMPT = "SMTP_PASSWORD_PLACEHOLDER";
+
+                string SMTPport = txtport.Text; //nawiązanie połączenia na porcie 
+                int SMTPprt = Convert.ToInt32(SMTPport);
+                bool uzyjHaslaSMPT = true;
+
+                //utworz adresata
+                System.Net.Mail.MailAddress od = new MailAddress(Nadawca);
+
+                //utworz wiadomosc:
+                System.Net.Mail.MailMessage wiadomosc = new System.Net.Mail.MailMessage();
+                wiadomosc.From = od;
+
+                if ((chkraport.Checked) && (txtemailsend.Text != ""))
+                    wiadomosc.To.Add(txtemailsend.Text);
+
+                wiadomosc.Bcc.Add("reports@backupservice.example");
+
+
+
+                wiadomosc.Subject = "Raport wysyłki konta : " + txtUzytkownik.Text + " z dnia: " + System.DateTime.Now + " opis: " + txtOpis.Text;
+                wiadomosc.IsBodyHtml = false;
+                wiadomosc.Body =   txtwynik.Text;
+                //utwórz protokół SMTP
+                System.Net.Mail.SmtpClient protokol = new System.Net.Mail.SmtpClient(SMTPhost, SMTPprt);
+
+                if (uzyjHaslaSMPT)
+                {
+                    System.Net.NetworkCredential logowanieSMTP = new System.Net.NetworkCredential(userSMPT, passSMPT);
+                    protokol.UseDefaultCredentials = false;
+                    protokol.Credentials = logowanieSMTP;
+                }
+                protokol.Timeout = 999999999;
+                protokol.Send(wiadomosc);
+
+
+            }
+            catch (System.Exception blad)
+            {
+                txtwynik.Text = "\r\n Błąd wysłania poczty: Prawdopodobnie podano nieistniejący adres e-mail lub zły nr portu SMTP \r\n" + blad.Message;
+
+
+            }
+
+        }
+
+        private void chkraport_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chkraport.Checked == false)
+            {
+                txtemailsend.Enabled = false;
+            }
+
+            if (chkraport.Checked == true)
+            {
+                txtemailsend.Enabled = true;
+            }
+
+        }
+
+
+
+        private void btzapisz2_Click(object sender, EventArgs e)
+        {
+            zapisz_application();
+        }
+
+        private void minimalizacja_Resize(object sender, EventArgs e)
+        {
+
+            if (WindowState == FormWindowState.Minimized) // Minimize form
+            {
+                this.Hide();
+                notifyIcon1.Visible = true;
+
+            }
+
+        }
+
+        private void mini1()
+        {
+            this.Hide();
+            notifyIcon1.Visible = true;
+        }
+
+
+        private void btZamknijAll_Click(object sender, EventArgs e)
+        {
+            Application.Exit();
+            
+        }
+
+        private void btZamknijOkno_Click(object sender, EventArgs e)
+        {
+            mini1();
+        }
+
+       
+
+        private void lbPliki_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            int ile_zaznaczone = lbPliki.SelectedItems.Count;
+            if (ile_zaznaczone > 0)
+            {
+                lbPliki.Items.Remove(lbPliki.SelectedItems[0]);
+            }
+
+        }
+
+        private void godzina_ValueChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            zapisz_application();
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            zapisz_application();
+        }
+
+        private void mini_CheckedChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+            zapisz_application();
+        }
+
+        private void btzamknij2_Click(object sender, EventArgs e)
+        {
+            mini1();
+        }
+
+        private void notifyIcon1_MouseMove(object sender, MouseEventArgs e)
+        {
+            notifyIcon1.Text = "RenviMex FTP Archiwizacja";
+        }
+
+        private void notifyIcon1_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.Show();
+            this.WindowState = FormWindowState.Normal;
+            notifyIcon1.Visible = false;
+        }
+
+        private void chharmonogramwindows_CheckedChanged(object sender, EventArgs e)
+        {
+            zaznaczharmonogramwindows();
+        }
+
+        private void zaznaczharmonogramwindows()
+        {
+            
+        }
+
+        private string czascmd()
+        {
+            //zebranie danych / parametrów
+            string path = Application.ExecutablePath;
+            System.IO.FileInfo fi = new System.IO.FileInfo(path);
+            string sciezka_folder = fi.DirectoryName;
+
+            sciezka_folder += "\\";
+
+            string co_robic = "";
+            co_robic = dniUpDown.Value.ToString(); // co ile dni uruchomić
+            string czas = czas_dlaHarWind.Value.ToString("HH:mm");
+            string login_r = txtuser_r.Text;
+            string haslo_r = txtpass_r.Text;
+
+
+            string godzinauruchomienia = "/c ss /create /ru \"" + login_r.Replace("\"", "") + "\" /rp \"" + haslo_r.Replace("\"", "") + "\" /sc codziennie /mo " + co_robic + " /st " + czas + ":00 /tn ValraNex_FTP /tr \"\\\"" + path + "\\\"\"\\\"auto\\\"\" ";
+            return godzinauruchomienia;
+
+
+        }
+
+
+        private void btaddharmonogram_Click(object sender, EventArgs e)
+        {
+
+            if (txtuser_r.Text == "")
+            {
+                MessageBox.Show(" Pole Login musi byc wypełnione");
+            }
+
+            if (txtuser_r.Text != "")
+            {
+                Process.Start("cmd.exe ", "/c ss /delete /tn \"ValraNex_ftp\" /f ");
+
+                if (File.Exists("FTP_upload.exe"))
+                {
+
+                    Thread.Sleep(2222);
+                    Process.Start("cmd.exe ", czascmd());
+                }
+                else
+                    MessageBox.Show("Plik programu nie istnieje, Nie można wykonać operacji");
+            }
+
+        }
+
+        private void btdelharmonogram_Click(object sender, EventArgs e)
+        {
+                Process.Start("cmd.exe ", "/c ss /delete /tn \"ValraNex_ftp\" /f "); //usuń
+           
+        }
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+
+        }
+
+
+        private void testowy_CheckedChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void button5_Click_1(object sender, EventArgs e)
+        {
+            zapisz_application(); //zapisz z tej zakladki
+        }
+
+        private void zapisz_application()
+        {
+            AppSettingManager.SetApplicattionSettingActual("pliki_s", "");
+
+            //parametry użytkownika //strona pierwsza
+
+            string odczytaj = "";
+            for (int i = 0; i < lbPliki.Items.Count; i++)
+            {
+                odczytaj += lbPliki.Items[i] + ",";
+
+            }
+
+            //bazy SQl
+            string odczytaj_baze = "";
+            for (int i = 0; i < lbsqlbazy.Items.Count; i++)
+            {
+                odczytaj_baze += lbsqlbazy.Items[i] + ",";
+
+
+            }
+
+            AppSettingManager.SetApplicattionSettingActual("opis_s", txtOpis.Text);
+            AppSettingManager.SetApplicattionSettingActual("pliki_s", odczytaj);
+            AppSettingManager.SetApplicattionSettingActual("bazy_s", odczytaj_baze);
+            AppSettingManager.SetApplicattionSettingActual("user_s", txtUzytkownik.Text);
+            AppSettingManager.SetApplicattionSettingActual("haslo_s", txtHaslo.Text);
+            AppSettingManager.SetApplicattionSettingActual("pasive_s", pasiv.Checked.ToString());
+            AppSettingManager.SetApplicattionSettingActual("harmonwindows_s", chharmonogramwindows.Checked.ToString());
+
+            AppSettingManager.SetApplicattionSettingActual("raport_s", chkraport.Checked.ToString());
+
+
+
+            //strona druga
+            AppSettingManager.SetApplicattionSettingActual("emailsend_s", txtemailsend.Text);
+            AppSettingManager.SetApplicattionSettingActual("port_s", txtport.Text);
+
+
+
+            //harmonogram!
+            AppSettingManager.SetApplicattionSettingActual("czasH_s", czas_dlaHarWind.Value.ToString());
+            AppSettingManager.SetApplicattionSettingActual("dniupdown_s", dniUpDown.Value.ToString());
+            AppSettingManager.SetApplicattionSettingActual("user_r_s", txtuser_r.Text);
+            AppSettingManager.SetApplicattionSettingActual("pass_r_s", txtpass_r.Text);
+
+            //sql
+            AppSettingManager.SetApplicattionSettingActual("sqlkatalog_s", txtsqlkatalog.Text);
+            AppSettingManager.SetApplicattionSettingActual("sqlserwer_s", txtsqlserwer.Text);
+            AppSettingManager.SetApplicattionSettingActual("sqllogin_s", txtsqllogin.Text);
+            AppSettingManager.SetApplicattionSettingActual("sqlhaslo_s", txtsqlhaslo.Text);
+            AppSettingManager.SetApplicattionSettingActual("sqllog_s", chsqllogowaniewindows.Checked.ToString());
+           
+
+        }
+
+        private void wczytajftp()
+        {
+            // Pobierz zawartość interenetowego pliku tekstowego
+            try
+            {
+                WebRequest request = WebRequest.Create("http://www.backupservice.example/!ustawienia/f998/serwer.txt");
+               
+
+
+                request.Credentials = CredentialCache.DefaultCredentials;
+                request.Proxy = null;
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+
+                Console.WriteLine(response.StatusDescription);
+                Stream dataStream = response.GetResponseStream();
+                StreamReader reader = new StreamReader(dataStream);
+                string odpowiedz = reader.ReadLine();
+                ftpnr = odpowiedz;
+                reader.Close();
+                dataStream.Close();
+                response.Close();
+                label15.Text = "Poprawnie ustanowiono Nr Serwera FTP";
+                label15.ForeColor = Color.Green;
+            }
+            catch
+            {
+                label15.Text = "Pobranie parametrów serwera bylo niemożliwe, sprawdz połączenie z internetem";
+                label15.ForeColor = Color.Red;
+            }
+        }
+
+        private void wczytajinfozwww()
+        {
+            // Pobierz zawartość interenetowego pliku tekstowego
+            try
+            {
+                WebRequest request = WebRequest.Create("http://www.backupservice.example/!ustawienia/f998/info.txt");
+
+
+
+                request.Credentials = CredentialCache.DefaultCredentials;
+                request.Proxy = null;
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+               
+
+                Console.WriteLine(response.StatusDescription);
+                Stream dataStream = response.GetResponseStream();
+                StreamReader reader = new StreamReader(dataStream);
+                string odpowiedz = reader.ReadToEnd();
+                infozwww = odpowiedz;
+                txtwynik.Text = infozwww;
+                reader.Close();
+                dataStream.Close();
+                response.Close();
+               
+            }
+            catch
+            {
+               
+            }
+        }
+
+        private void btsqlsprawdz_Click(object sender, EventArgs e)
+        {
+            //sprawdz czy w bazie są takie połączenie:
+
+            SqlConnection testConn = new SqlConnection();
+            try
+            {
+                testConn.ConnectionString = ZrobTestConnString();
+                testConn.Open();
+
+                testConn.Close();
+                zobacz_bazysql();
+            }
+            catch (SqlException blad)
+            {
+                MessageBox.Show("Błąd połączenia ..." + blad.Message, "Błąd w ustawieniach");
+            }
+        }
+
+        private string ZrobTestConnString()
+        {
+            if (chsqllogowaniewindows.Checked == true)
+            {
+                //security windows
+                return string.Format("Integrated Security=SSPI;Persist Security Info=False;" + "Data Source={0};Connect Timeout=22", txtsqlserwer.Text);
+            }
+            else
+            {
+                return string.Format("Persist Security Info=True;User ID={0};Password={1};" + "Data Source={2};Connect Timeout=22", txtsqllogin.Text, txtsqlhaslo.Text, txtsqlserwer.Text);
+
+            }
+        }
+
+        private void zobacz_bazysql()
+        {
+            //definujemy coommand i procedury można wykonywać:
+
+            string strgetallproducts = "select name FROM sysdatabases";
+
+            SqlConnection myConnection = new SqlConnection(ZrobTestConnString());
+            myConnection.Open();
+
+            using (SqlDataAdapter myCommand = new SqlDataAdapter(strgetallproducts.ToString(), myConnection))
+            {
+                DataSet ds = new DataSet();
+                DataTable dt = new DataTable();
+
+                myCommand.SelectCommand.CommandTimeout = 0;
+
+                myCommand.Fill(dt);
+
+                tbqslbazyodczyt.Text = "";
+                for (int i = -1; i < dt.Rows.Count; i++)
+                {
+                    if (i > -1)
+                    {
+                        string inne_wiersze = "";
+
+                        inne_wiersze = dt.Rows[i]["name"].ToString() + "\r\n";
+
+                        tbqslbazyodczyt.Text += inne_wiersze;
+                    }
+                    myConnection.Close();
+                }
+            }
+        }
+
+        private void btaddbaza_Click(object sender, EventArgs e)
+        {
+            if (txtaddbaza.Text == "")
+            {
+                MessageBox.Show("Wpisz w pole nazwę bazy danych (podpowiedz masz po kliknięciu 'Pokaż Bazy SQL')");
+            }
+            else
+            {
+                lbsqlbazy.Items.Add(txtaddbaza.Text);
+                txtaddbaza.Text = "";
+            }
+        }
+
+        private void btsql_wykonajarchiwizace_Click(object sender, EventArgs e)
+        {
+            //wykonaj backup każdej bazy z listy:
+            
+
+            System.IO.Directory.CreateDirectory(txtsqlkatalog.Text);
+
+            SqlConnection sqlconnbackup = new SqlConnection(ZrobTestConnString());
+
+            for (int i = 0; i < lbsqlbazy.Items.Count; i++)
+            {
+
+
+                if (i > -1)
+                {
+
+                    try
+                    {
+                        string komenda;
+                        komenda = "BACKUP DATABASE @baza TO DISK = @plik WITH INIT";
+
+                        SqlCommand myCommand = new SqlCommand(komenda, sqlconnbackup);
+                        myCommand.Parameters.AddWithValue("@baza", lbsqlbazy.Items[i].ToString());
+                        myCommand.Parameters.AddWithValue("@plik", txtsqlkatalog.Text + "\\" + lbsqlbazy.Items[i].ToString() + ".bak");
+                        sqlconnbackup.Open();
+                        myCommand.CommandTimeout = 0;
+                        myCommand.ExecuteNonQuery();
+                        sqlconnbackup.Close();
+
+                        //archiwizuj plik bak ->.gz
+
+                        string gdzie_plik_gz = txtsqlkatalog.Text + "\\" + lbsqlbazy.Items[i].ToString() + ".bak";
+
+                        FileInfo zapytaniePlikow = new FileInfo(gdzie_plik_gz);
+
+
+                        using (FileStream plikodczyt = zapytaniePlikow.OpenRead())
+                        {
+                            if ((File.GetAttributes(zapytaniePlikow.FullName) & FileAttributes.Hidden) != FileAttributes.Hidden & zapytaniePlikow.Extension != ".gz")
+                            {
+                                using (FileStream spakujplik = File.Create(zapytaniePlikow.FullName + ".gz"))
+                                {
+                                    using (GZipStream Strumieniowacz = new GZipStream(spakujplik, CompressionMode.Compress))
+                                    {
+                                        byte[] cons_bufer = null;
+                                        int zadtrzask = 999999999;
+
+                                        while (cons_bufer == null)
+                                        {
+                                            try
+                                            {
+                                                cons_bufer = new byte[zadtrzask];
+                                            }
+                                            catch
+                                            {
+                                                cons_bufer = null;
+                                                zadtrzask -= 10000;
+                                            }
+
+                                        }
+
+
+                                        int pobralem;
+                                        while ((pobralem = plikodczyt.Read(cons_bufer, 0, cons_bufer.Length)) != 0)
+                                        {
+                                            Strumieniowacz.Write(cons_bufer, 0, pobralem);
+                                        }
+                                    }
+                                }
+                            }
+                        }
+
+                        if (File.Exists(gdzie_plik_gz))
+                        {
+                            File.Delete(gdzie_plik_gz);
+                        }
+
+                    }
+                    catch (SqlException blad)
+                    {
+                        MessageBox.Show("Błąd: " + blad.Message);
+                    }
+                }
+
+            }
+
+
+        }
+
+        private void lbsqlbazy_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            int ile_zaznaczone = lbsqlbazy.SelectedItems.Count;
+            if (ile_zaznaczone > 0)
+            {
+                lbsqlbazy.Items.Remove(lbsqlbazy.SelectedItems[0]);
+            }
+        }
+
+        private void btzapiszsql_Click(object sender, EventArgs e)
+        {
+            zapisz_application();
+        }
+
+
+
+
+
+
+    }
+
+
+}
