@@ -12,6 +12,7 @@ namespace FTP_upload.Tests
     public abstract class TestFormularza
     {
         protected static readonly string Katalog = Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath);
+        protected static readonly string Stuby = Path.GetFullPath(Path.Combine(Katalog, "..", "..", "..", "..", "stubs"));
         const BindingFlags Prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
 
         protected TestFormularza()

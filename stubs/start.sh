@@ -1,0 +1,32 @@
+#!/usr/bin/env bash
+# Starts the stand-ins for the backup service's hosts on this machine; safe to run twice.
+# Web site :80 (www/), FTP :2121, SMTP :2525 (Maildir dane/poczta).
+set -e
+tu=$(cd "$(dirname "$0")" && pwd)
+dane="$tu/dane"
+mkdir -p "$dane/poczta/tmp" "$dane/poczta/new" "$dane/poczta/cur"
+for dzien in Monday Tuesday Wednesday Thursday Friday Saturday Sunday
+do
+    mkdir -p "$dane/ftp/$dzien"
+done
+
+grep -q "backupservice.example" /etc/hosts || echo "127.0.0.1 www.backupservice.example backupservice.example" >> /etc/hosts
+
+uruchom()
+{
+    local port=$1 nazwa=$2
+    shift 2
+    (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && return 0
+    setsid nohup "$@" > "$dane/$nazwa.log" 2>&1 < /dev/null &
+    for i in $(seq 50)
+    do
+        (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && return 0
+        sleep 0.2
+    done
+    echo "$nazwa nie wystartował, zobacz $dane/$nazwa.log" >&2
+    return 1
+}
+
+uruchom 80 www /usr/bin/python3 -m http.server 80 --bind 127.0.0.1 --directory "$tu/www"
+uruchom 2121 ftp /usr/bin/python3 -m pyftpdlib -p 2121 -i 127.0.0.1 -w -d "$dane/ftp" -u klient -P "hasloFTP_PASSWORD_SUFFIX_PLACEHOLDER"
+uruchom 2525 smtp /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$dane/poczta"
