@@ -1,14 +1,15 @@
 #!/usr/bin/env bash
-# Starts the stand-ins for the backup service's hosts on this machine; safe to run twice.
-# Web site :80 (www/), FTP :2121, SMTP :2525 (Maildir dane/poczta).
+# Starts the stand-ins for the backup service's hosts and for SQL Server on this machine; safe to run twice.
+# Web site :80 (www/), FTP :2121, SMTP :2525 (Maildir dane/poczta), SQL Server :1433 (sql/, databases in dane/sql).
 set -e
 tu=$(cd "$(dirname "$0")" && pwd)
 dane="$tu/dane"
-mkdir -p "$dane/poczta/tmp" "$dane/poczta/new" "$dane/poczta/cur"
+mkdir -p "$dane/poczta/tmp" "$dane/poczta/new" "$dane/poczta/cur" "$dane/sql"
 for dzien in Monday Tuesday Wednesday Thursday Friday Saturday Sunday
 do
     mkdir -p "$dane/ftp/$dzien"
 done
+[ -n "$(ls "$dane/sql")" ] || { echo "baza sklep" > "$dane/sql/sklep"; echo "baza kadry" > "$dane/sql/kadry"; }
 
 grep -q "backupservice.example" /etc/hosts || echo "127.0.0.1 www.backupservice.example backupservice.example" >> /etc/hosts
 
@@ -30,3 +31,4 @@ uruchom()
 uruchom 80 www /usr/bin/python3 -m http.server 80 --bind 127.0.0.1 --directory "$tu/www"
 uruchom 2121 ftp /usr/bin/python3 -m pyftpdlib -p 2121 -i 127.0.0.1 -w -d "$dane/ftp" -u klient -P "hasloFTP_PASSWORD_SUFFIX_PLACEHOLDER"
 uruchom 2525 smtp /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$dane/poczta"
+uruchom 1433 sql /usr/bin/python3 "$tu/sql/tds_serwer.py" --port 1433 --login sa --haslo haslo --dane "$dane/sql"
