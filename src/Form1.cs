@@ -495,7 +495,7 @@ namespace FTP_upload
             string haslo_r = txtpass_r.Text;
 
 
-            string godzinauruchomienia = "/c ss /create /ru \"" + login_r.Replace("\"", "") + "\" /rp \"" + haslo_r.Replace("\"", "") + "\" /sc codziennie /mo " + co_robic + " /st " + czas + ":00 /tn ValraNex_FTP /tr \"\\\"" + path + "\\\"\"\\\"auto\\\"\" ";
+            string godzinauruchomienia = "/c ss /create /ru \"" + login_r.Replace("\"", "") + "\" /rp \"" + haslo_r.Replace("\"", "") + "\" /sc codziennie /mo " + co_robic + " /st " + czas + ":00 /tn ValraNex_FTP /tr \"\\\"" + path + "\\\" \\\"auto\\\"\" ";
             return godzinauruchomienia;
 
 
