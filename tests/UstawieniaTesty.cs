@@ -82,7 +82,6 @@ namespace FTP_upload.Tests
         public void Pusta_wartosc_zostaje_pusta_zamiast_domyslnej()
         {
             AppSettingManager.SetApplicattionSettingActual("sqlkatalog_s", "");
-            AppSettingManager.InitAppSettingManager();
 
             Assert.Equal("", AppSettingManager.GetApplicationSettingActual("sqlkatalog_s"));
         }

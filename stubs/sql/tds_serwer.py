@@ -122,8 +122,9 @@ class Polaczenie(socketserver.BaseRequestHandler):
         if zapytanie.lower() != 'select name from sysdatabases':
             return blad(102, 15, "Incorrect syntax near '%s'." % zapytanie[:30]) + done(0xFD, 0x0002)
         kolumny = b'\x81' + struct.pack('<HIH', 1, 0, 0) + b'\xE7' + struct.pack('<H', 256) + KOLACJA + b_varchar('name')
-        wiersze = b''.join(b'\xD1' + struct.pack('<H', 2 * len(nazwa)) + nazwa.encode('utf-16-le') for nazwa in self.bazy())
-        return kolumny + wiersze + done(0xFD, 0x0010, 0xC1, len(self.bazy()))
+        bazy = self.bazy()
+        wiersze = b''.join(b'\xD1' + struct.pack('<H', 2 * len(nazwa)) + nazwa.encode('utf-16-le') for nazwa in bazy)
+        return kolumny + wiersze + done(0xFD, 0x0010, 0xC1, len(bazy))
 
     def rpc(self, tresc):
         poz = struct.unpack('<I', tresc[:4])[0]
