@@ -234,9 +234,9 @@ namespace FTP_upload
                             StrumienFTP.Close();
                             txtwynik.Text += "OK 1a \r\n";
                         }
-                        catch
+                        catch (System.Exception blad)
                         {
-                            txtwynik.Text += "OK 1b \r\n";
+                            txtwynik.Text += "NIE WYSŁANO PLIKU / Błąd 1b: " + blad.Message + "\r\n";
 
                         }
 
@@ -609,7 +609,7 @@ namespace FTP_upload
             // Pobierz zawartość interenetowego pliku tekstowego
             try
             {
-                WebRequest request = WebRequest.Create("http://www.backupservice.example/!ustawienia/f998/serwer.txt");
+                WebRequest request = WebRequest.Create("https://www.backupservice.example/!ustawienia/f998/serwer.txt");
                
 
 
@@ -640,7 +640,7 @@ namespace FTP_upload
             // Pobierz zawartość interenetowego pliku tekstowego
             try
             {
-                WebRequest request = WebRequest.Create("http://www.backupservice.example/!ustawienia/f998/info.txt");
+                WebRequest request = WebRequest.Create("https://www.backupservice.example/!ustawienia/f998/info.txt");
 
 
 
@@ -825,6 +825,15 @@ namespace FTP_upload
 
                     }
                     catch (SqlException blad)
+                    {
+                        sqlconnbackup.Close();
+                        MessageBox.Show("Błąd: " + blad.Message);
+                    }
+                    catch (IOException blad)
+                    {
+                        MessageBox.Show("Błąd: " + blad.Message);
+                    }
+                    catch (UnauthorizedAccessException blad)
                     {
                         MessageBox.Show("Błąd: " + blad.Message);
                     }

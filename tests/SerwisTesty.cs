@@ -3,7 +3,11 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,6 +47,47 @@ namespace FTP_upload.Tests
             return formularz;
         }
 
+        // serwer FTP, który przyjmuje dane pliku, a po nich odmawia jego zapisu (552)
+        static int SerwerOdmawiajacy()
+        {
+            TcpListener serwer = new TcpListener(IPAddress.Loopback, 0), dane = new TcpListener(IPAddress.Loopback, 0);
+            serwer.Start();
+            new Thread(() =>
+            {
+                using (TcpClient klient = serwer.AcceptTcpClient())
+                using (StreamReader czytaj = new StreamReader(klient.GetStream()))
+                using (StreamWriter pisz = new StreamWriter(klient.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    pisz.WriteLine("220 ok");
+                    string polecenie;
+                    while ((polecenie = czytaj.ReadLine()) != null && !polecenie.StartsWith("QUIT"))
+                    {
+                        if (polecenie.StartsWith("USER"))
+                            pisz.WriteLine("331 haslo");
+                        else if (polecenie.StartsWith("PASV"))
+                        {
+                            dane.Start();
+                            int port = ((IPEndPoint)dane.LocalEndpoint).Port;
+                            pisz.WriteLine("227 Entering Passive Mode (127,0,0,1," + port / 256 + "," + port % 256 + ")");
+                        }
+                        else if (polecenie.StartsWith("STOR"))
+                        {
+                            pisz.WriteLine("150 ok");
+                            using (TcpClient polaczenie = dane.AcceptTcpClient())
+                            {
+                                polaczenie.GetStream().CopyTo(Stream.Null);
+                            }
+                            pisz.WriteLine("552 Exceeded storage allocation");
+                        }
+                        else
+                            pisz.WriteLine(polecenie.StartsWith("PASS") ? "230 ok" : "200 ok");
+                    }
+                }
+                serwer.Stop();
+            }) { IsBackground = true }.Start();
+            return ((IPEndPoint)serwer.LocalEndpoint).Port;
+        }
+
         [Fact]
         public void Start_pobiera_adres_FTP_i_komunikat_serwisu()
         {
@@ -75,7 +120,7 @@ namespace FTP_upload.Tests
         }
 
         [Fact]
-        public void Zle_haslo_FTP_daje_wiersz_bledu_pliku()
+        public void Zle_haslo_lub_odmowa_zapisu_FTP_daje_wiersz_bledu_pliku()
         {
             string plik = NowyPlik();
             using (Form1 formularz = DoWysylki("klient", "zle", plik))
@@ -84,6 +129,17 @@ namespace FTP_upload.Tests
 
                 Assert.Contains("NIE WYSŁANO PLIKU / Błąd 2 : ", Pole<TextBox>(formularz, "txtwynik").Text);
                 Assert.False(File.Exists(NaSerwerze(plik)));
+            }
+
+            using (Form1 formularz = DoWysylki("klient", "haslo", plik))
+            {
+                typeof(Form1).GetField("ftpnr", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(formularz, "127.0.0.1:" + SerwerOdmawiajacy());
+
+                Kliknij(formularz, "btnZaladuj_Click");
+
+                string wynik = Pole<TextBox>(formularz, "txtwynik").Text;
+                Assert.Contains("NIE WYSŁANO PLIKU / Błąd 1b: The remote server returned an error: (552)", wynik);
+                Assert.DoesNotContain("OK 1b", wynik);
             }
         }
 

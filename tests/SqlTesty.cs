@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -63,6 +64,34 @@ namespace FTP_upload.Tests
                 }
                 Assert.False(File.Exists(katalog + "\\" + baza + ".bak"));
             }
+        }
+
+        [Fact]
+        public void Blad_bazy_lub_pliku_daje_komunikat_a_archiwizacja_idzie_dalej()
+        {
+            string katalog = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            List<string> komunikaty;
+            // kadry.bak.gz otwarty gdzie indziej (IOException), w miejscu sklep.bak.gz katalog (brak dostępu)
+            Directory.CreateDirectory(katalog + "\\sklep.bak.gz");
+            using (new FileStream(katalog + "\\kadry.bak.gz", FileMode.Create, FileAccess.Write, FileShare.None))
+            {
+                komunikaty = Komunikaty(() =>
+                {
+                    using (Form1 formularz = Polaczony())
+                    {
+                        Pole<ListBox>(formularz, "lbsqlbazy").Items.AddRange(new object[] { "brak", "kadry", "sklep" });
+                        Pole<TextBox>(formularz, "txtsqlkatalog").Text = katalog;
+
+                        Kliknij(formularz, "btsql_wykonajarchiwizace_Click");
+                    }
+                });
+            }
+
+            Assert.Equal(3, komunikaty.Count);
+            Assert.StartsWith("Błąd: Database 'brak' does not exist.", komunikaty[0]);
+            Assert.All(komunikaty, k => Assert.StartsWith("Błąd: ", k));
+            Assert.Contains("kadry.bak.gz", komunikaty[1]);
+            Assert.Contains("sklep.bak.gz", komunikaty[2]);
         }
     }
 }
