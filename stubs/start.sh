@@ -14,7 +14,8 @@ done
 grep -q "backupservice.example" /etc/hosts || echo "127.0.0.1 www.backupservice.example backupservice.example" >> /etc/hosts
 if [ ! -f "$dane/www.crt" ]
 then
-    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=www.backupservice.example" -addext "subjectAltName=DNS:www.backupservice.example,DNS:backupservice.example" -keyout "$dane/www.key" -out "$dane/www.crt" 2> /dev/null
+    # a subject of its own each time: Mono's store keeps a certificate by its subject and skips a new one with an old subject
+    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/O=stand-in $(date +%s%N)/CN=www.backupservice.example" -addext "subjectAltName=DNS:www.backupservice.example,DNS:backupservice.example" -keyout "$dane/www.key" -out "$dane/www.crt" 2> /dev/null
 fi
 if ! cmp -s "$dane/www.crt" /usr/local/share/ca-certificates/backupservice-stub.crt
 then
