@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -133,7 +132,7 @@ namespace FTP_upload.Tests
 
             using (Form1 formularz = DoWysylki("klient", "haslo", plik))
             {
-                typeof(Form1).GetField("ftpnr", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(formularz, "127.0.0.1:" + SerwerOdmawiajacy());
+                typeof(Form1).GetField("ftpnr", Prywatne).SetValue(formularz, "127.0.0.1:" + SerwerOdmawiajacy());
 
                 Kliknij(formularz, "btnZaladuj_Click");
 

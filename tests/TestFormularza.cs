@@ -17,7 +17,7 @@ namespace FTP_upload.Tests
     {
         protected static readonly string Katalog = Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath);
         protected static readonly string Stuby = Path.GetFullPath(Path.Combine(Katalog, "..", "..", "..", "..", "stubs"));
-        const BindingFlags Prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
+        protected const BindingFlags Prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
 
         protected TestFormularza()
         {
