@@ -495,7 +495,7 @@ namespace FTP_upload
             string haslo_r = txtpass_r.Text;
 
 
-            string godzinauruchomienia = "/c ss /create /ru \"" + login_r.Replace("\"", "") + "\" /rp \"" + haslo_r.Replace("\"", "") + "\" /sc codziennie /mo " + co_robic + " /st " + czas + ":00 /tn ValraNex_FTP /tr \"\\\"" + path + "\\\" \\\"auto\\\"\" ";
+            string godzinauruchomienia = "/c schtasks /create /ru \"" + login_r.Replace("\"", "") + "\" /rp \"" + haslo_r.Replace("\"", "") + "\" /sc codziennie /mo " + co_robic + " /st " + czas + ":00 /tn ValraNex_FTP /tr \"\\\"" + path + "\\\" \\\"auto\\\"\" ";
             return godzinauruchomienia;
 
 
@@ -512,7 +512,7 @@ namespace FTP_upload
 
             if (txtuser_r.Text != "")
             {
-                Process.Start("cmd.exe ", "/c ss /delete /tn \"ValraNex_ftp\" /f ");
+                Process.Start("cmd.exe ", "/c schtasks /delete /tn \"ValraNex_ftp\" /f ");
 
                 if (File.Exists("FTP_upload.exe"))
                 {
@@ -528,7 +528,7 @@ namespace FTP_upload
 
         private void btdelharmonogram_Click(object sender, EventArgs e)
         {
-                Process.Start("cmd.exe ", "/c ss /delete /tn \"ValraNex_ftp\" /f "); //usuń
+                Process.Start("cmd.exe ", "/c schtasks /delete /tn \"ValraNex_ftp\" /f "); //usuń
            
         }
 

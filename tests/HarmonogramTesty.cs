@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FTP_upload.Tests
 {
-    // cmd.exe z ss przez stand-in z stubs/bin, który trzyma zadania w stubs/dane/zadania.txt
+    // cmd.exe z schtasks przez stand-in z stubs/bin, który trzyma zadania w stubs/dane/zadania.txt
     public class HarmonogramTesty : TestFormularza
     {
         static readonly string Plik = Path.Combine(Stuby, "dane", "zadania.txt");
