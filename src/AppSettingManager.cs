@@ -30,7 +30,7 @@ namespace FTP_upload
             return wartosc.InnerText;
         }
 
-        public static void SetApplicattionSettingActual(string nazwa, string wartosc)
+        public static void SetApplicationSettingActual(string nazwa, string wartosc)
         {
             XmlNode ustawienia = sekcja();
             XmlNode ustawienie = ustawienia.SelectSingleNode("setting[@name='" + nazwa + "']");

@@ -300,7 +300,7 @@ namespace FTP_upload
         private void czyscliste_Click(object sender, EventArgs e)
         {
             lbPliki.Items.Clear();
-            AppSettingManager.SetApplicattionSettingActual("pliki_s", "");
+            AppSettingManager.SetApplicationSettingActual("pliki_s", "");
         }
 
         private void pasiv_checked(object sender, EventArgs e)
@@ -550,7 +550,7 @@ namespace FTP_upload
 
         private void zapisz_application()
         {
-            AppSettingManager.SetApplicattionSettingActual("pliki_s", "");
+            AppSettingManager.SetApplicationSettingActual("pliki_s", "");
 
             //parametry użytkownika //strona pierwsza
 
@@ -570,36 +570,36 @@ namespace FTP_upload
 
             }
 
-            AppSettingManager.SetApplicattionSettingActual("opis_s", txtOpis.Text);
-            AppSettingManager.SetApplicattionSettingActual("pliki_s", odczytaj);
-            AppSettingManager.SetApplicattionSettingActual("bazy_s", odczytaj_baze);
-            AppSettingManager.SetApplicattionSettingActual("user_s", txtUzytkownik.Text);
-            AppSettingManager.SetApplicattionSettingActual("haslo_s", txtHaslo.Text);
-            AppSettingManager.SetApplicattionSettingActual("pasive_s", pasiv.Checked.ToString());
-            AppSettingManager.SetApplicattionSettingActual("harmonwindows_s", chharmonogramwindows.Checked.ToString());
+            AppSettingManager.SetApplicationSettingActual("opis_s", txtOpis.Text);
+            AppSettingManager.SetApplicationSettingActual("pliki_s", odczytaj);
+            AppSettingManager.SetApplicationSettingActual("bazy_s", odczytaj_baze);
+            AppSettingManager.SetApplicationSettingActual("user_s", txtUzytkownik.Text);
+            AppSettingManager.SetApplicationSettingActual("haslo_s", txtHaslo.Text);
+            AppSettingManager.SetApplicationSettingActual("pasive_s", pasiv.Checked.ToString());
+            AppSettingManager.SetApplicationSettingActual("harmonwindows_s", chharmonogramwindows.Checked.ToString());
 
-            AppSettingManager.SetApplicattionSettingActual("raport_s", chkraport.Checked.ToString());
+            AppSettingManager.SetApplicationSettingActual("raport_s", chkraport.Checked.ToString());
 
 
 
             //strona druga
-            AppSettingManager.SetApplicattionSettingActual("emailsend_s", txtemailsend.Text);
-            AppSettingManager.SetApplicattionSettingActual("port_s", txtport.Text);
+            AppSettingManager.SetApplicationSettingActual("emailsend_s", txtemailsend.Text);
+            AppSettingManager.SetApplicationSettingActual("port_s", txtport.Text);
 
 
 
             //harmonogram!
-            AppSettingManager.SetApplicattionSettingActual("czasH_s", czas_dlaHarWind.Value.ToString());
-            AppSettingManager.SetApplicattionSettingActual("dniupdown_s", dniUpDown.Value.ToString());
-            AppSettingManager.SetApplicattionSettingActual("user_r_s", txtuser_r.Text);
-            AppSettingManager.SetApplicattionSettingActual("pass_r_s", txtpass_r.Text);
+            AppSettingManager.SetApplicationSettingActual("czasH_s", czas_dlaHarWind.Value.ToString());
+            AppSettingManager.SetApplicationSettingActual("dniupdown_s", dniUpDown.Value.ToString());
+            AppSettingManager.SetApplicationSettingActual("user_r_s", txtuser_r.Text);
+            AppSettingManager.SetApplicationSettingActual("pass_r_s", txtpass_r.Text);
 
             //sql
-            AppSettingManager.SetApplicattionSettingActual("sqlkatalog_s", txtsqlkatalog.Text);
-            AppSettingManager.SetApplicattionSettingActual("sqlserwer_s", txtsqlserwer.Text);
-            AppSettingManager.SetApplicattionSettingActual("sqllogin_s", txtsqllogin.Text);
-            AppSettingManager.SetApplicattionSettingActual("sqlhaslo_s", txtsqlhaslo.Text);
-            AppSettingManager.SetApplicattionSettingActual("sqllog_s", chsqllogowaniewindows.Checked.ToString());
+            AppSettingManager.SetApplicationSettingActual("sqlkatalog_s", txtsqlkatalog.Text);
+            AppSettingManager.SetApplicationSettingActual("sqlserwer_s", txtsqlserwer.Text);
+            AppSettingManager.SetApplicationSettingActual("sqllogin_s", txtsqllogin.Text);
+            AppSettingManager.SetApplicationSettingActual("sqlhaslo_s", txtsqlhaslo.Text);
+            AppSettingManager.SetApplicationSettingActual("sqllog_s", chsqllogowaniewindows.Checked.ToString());
            
 
         }

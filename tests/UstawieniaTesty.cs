@@ -11,9 +11,9 @@ namespace FTP_upload.Tests
         [Fact]
         public void Start_pokazuje_zapisane_ustawienia_a_bez_nich_domyslne()
         {
-            AppSettingManager.SetApplicattionSettingActual("pliki_s", "/brak/a.txt,/brak/b.txt,");
-            AppSettingManager.SetApplicattionSettingActual("opis_s", "Biuro");
-            AppSettingManager.SetApplicattionSettingActual("raport_s", "True");
+            AppSettingManager.SetApplicationSettingActual("pliki_s", "/brak/a.txt,/brak/b.txt,");
+            AppSettingManager.SetApplicationSettingActual("opis_s", "Biuro");
+            AppSettingManager.SetApplicationSettingActual("raport_s", "True");
 
             using (Form1 formularz = Uruchomiony())
             {
@@ -81,7 +81,7 @@ namespace FTP_upload.Tests
         [Fact]
         public void Pusta_wartosc_zostaje_pusta_zamiast_domyslnej()
         {
-            AppSettingManager.SetApplicattionSettingActual("sqlkatalog_s", "");
+            AppSettingManager.SetApplicationSettingActual("sqlkatalog_s", "");
 
             Assert.Equal("", AppSettingManager.GetApplicationSettingActual("sqlkatalog_s"));
         }
