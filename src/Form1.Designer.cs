@@ -81,7 +81,7 @@ namespace FTP_upload
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.btsqlsprawdz = new System.Windows.Forms.Button();
             this.chsqllogowaniewindows = new System.Windows.Forms.CheckBox();
-            this.tbqslbazyodczyt = new System.Windows.Forms.TextBox();
+            this.tbsqlbazyodczyt = new System.Windows.Forms.TextBox();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.webBrowser1 = new System.Windows.Forms.WebBrowser();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
@@ -747,7 +747,7 @@ namespace FTP_upload
             this.groupBox3.Controls.Add(this.txtsqlkatalog);
             this.groupBox3.Controls.Add(this.btsqlsprawdz);
             this.groupBox3.Controls.Add(this.chsqllogowaniewindows);
-            this.groupBox3.Controls.Add(this.tbqslbazyodczyt);
+            this.groupBox3.Controls.Add(this.tbsqlbazyodczyt);
             this.groupBox3.Controls.Add(this.txtsqllogin);
             this.groupBox3.Controls.Add(this.txtsqlhaslo);
             this.groupBox3.Location = new System.Drawing.Point(362, 10);
@@ -777,15 +777,15 @@ namespace FTP_upload
             this.chsqllogowaniewindows.Text = "Logowanie Windows";
             this.chsqllogowaniewindows.UseVisualStyleBackColor = true;
             // 
-            // tbqslbazyodczyt
+            // tbsqlbazyodczyt
             // 
-            this.tbqslbazyodczyt.Location = new System.Drawing.Point(245, 124);
-            this.tbqslbazyodczyt.Multiline = true;
-            this.tbqslbazyodczyt.Name = "tbqslbazyodczyt";
-            this.tbqslbazyodczyt.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.tbqslbazyodczyt.Size = new System.Drawing.Size(160, 136);
-            this.tbqslbazyodczyt.TabIndex = 26;
-            this.tbqslbazyodczyt.WordWrap = false;
+            this.tbsqlbazyodczyt.Location = new System.Drawing.Point(245, 124);
+            this.tbsqlbazyodczyt.Multiline = true;
+            this.tbsqlbazyodczyt.Name = "tbsqlbazyodczyt";
+            this.tbsqlbazyodczyt.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.tbsqlbazyodczyt.Size = new System.Drawing.Size(160, 136);
+            this.tbsqlbazyodczyt.TabIndex = 26;
+            this.tbsqlbazyodczyt.WordWrap = false;
             // 
             // tabPage3
             // 
@@ -966,7 +966,7 @@ namespace FTP_upload
         private System.Windows.Forms.TextBox txtsqlhaslo;
         private System.Windows.Forms.Button btsqlsprawdz;
         private System.Windows.Forms.ListBox lbsqlbazy;
-        private System.Windows.Forms.TextBox tbqslbazyodczyt;
+        private System.Windows.Forms.TextBox tbsqlbazyodczyt;
         private System.Windows.Forms.Button btaddbaza;
         private System.Windows.Forms.TextBox txtaddbaza;
         private System.Windows.Forms.Button btsql_wykonajarchiwizace;

@@ -78,11 +78,11 @@ namespace FTP_upload
             //wczytaj pliki
             if (AppSettingManager.GetApplicationSettingActual("pliki_s") != "")
             {
-                string pobieralnik = AppSettingManager.GetApplicationSettingActual("pliki_s");
-                pobieralnik = pobieralnik.Remove(pobieralnik.Length - 1, 1);
+                string zapisane = AppSettingManager.GetApplicationSettingActual("pliki_s");
+                zapisane = zapisane.Remove(zapisane.Length - 1, 1);
 
-                char rozpoznaj = ',';
-                string[] pliki = pobieralnik.Split(rozpoznaj);
+                char separator = ',';
+                string[] pliki = zapisane.Split(separator);
 
                 for (int i = 0; i < pliki.Count(); i++)
                 {
@@ -94,11 +94,11 @@ namespace FTP_upload
             //wczytaj bazy do listy
             if (AppSettingManager.GetApplicationSettingActual("bazy_s") != "")
             {
-                string pobieralnik = AppSettingManager.GetApplicationSettingActual("bazy_s");
-                pobieralnik = pobieralnik.Remove(pobieralnik.Length - 1, 1);
+                string zapisane = AppSettingManager.GetApplicationSettingActual("bazy_s");
+                zapisane = zapisane.Remove(zapisane.Length - 1, 1);
 
-                char rozpoznaj = ',';
-                string[] bazy = pobieralnik.Split(rozpoznaj);
+                char separator = ',';
+                string[] bazy = zapisane.Split(separator);
 
                 for (int i = 0; i < bazy.Count(); i++)
                 {
@@ -157,7 +157,7 @@ namespace FTP_upload
         {
             txtwynik.Text = "Wysyłka z dn.: " + DateTime.Now + "\r\n";
             int nIlePlikow = lbPliki.Items.Count;
-            int nILeJuzWyslano = 0;
+            int nIleJuzWyslano = 0;
 
             label5.Text = "Postęp ładowania plików na serwer FTP";
             progressBar1.Visible = true;
@@ -168,10 +168,10 @@ namespace FTP_upload
             foreach (string nazwa in lbPliki.Items)
             {
                 //pobrana nazwa programu wraz ze sciezka
-                System.IO.FileInfo z = new System.IO.FileInfo(nazwa);
+                System.IO.FileInfo plik = new System.IO.FileInfo(nazwa);
 
                 //miejsce docelowe naszego pliku na serwerze FPT
-                string FTPArchiwumZmodyfikowanePrzed = "ftp://" + ftpnr.ToString() + "/" + DateTime.Today.DayOfWeek + "/" + z.Name;
+                string FTPArchiwumZmodyfikowanePrzed = "ftp://" + ftpnr.ToString() + "/" + DateTime.Today.DayOfWeek + "/" + plik.Name;
                
 
                 try
@@ -179,11 +179,11 @@ namespace FTP_upload
                     //okreslenie wielkosci pliku
                     double iloscMBwysylane;
 
-                    iloscMBwysylane = (z.Length * 1.0 / (1024 * 1024));
+                    iloscMBwysylane = (plik.Length * 1.0 / (1024 * 1024));
                     iloscMB += iloscMBwysylane;
 
                     //utworz zadanie typu FTP
-                    FtpWebRequest zapytanieFTP =  (FtpWebRequest)WebRequest.Create(new Uri( "ftp://" + ftpnr.ToString() + "/" + DateTime.Today.DayOfWeek + "/" + z.Name));
+                    FtpWebRequest zapytanieFTP =  (FtpWebRequest)WebRequest.Create(new Uri( "ftp://" + ftpnr.ToString() + "/" + DateTime.Today.DayOfWeek + "/" + plik.Name));
 
                     //okreslenie parametrów zadania
                     zapytanieFTP.Credentials = new NetworkCredential(txtUzytkownik.Text, txtHaslo.Text+"FTP_PASSWORD_SUFFIX_PLACEHOLDER");
@@ -191,7 +191,7 @@ namespace FTP_upload
                     zapytanieFTP.Method = "STOR";
                     zapytanieFTP.UseBinary = true;
                     zapytanieFTP.Proxy = null;
-                    zapytanieFTP.ContentLength = z.Length;
+                    zapytanieFTP.ContentLength = plik.Length;
                    
 
                     //pasywny / aktywny
@@ -208,19 +208,19 @@ namespace FTP_upload
 
                     // otwórz strumien do odczytu pliku lokalnego
 
-                    FileStream plikDysk = z.OpenRead();
+                    FileStream plikDysk = plik.OpenRead();
 
                     try
                     {
-                        // girnik FPT i wyślij dane
+                        // otwórz strumień FTP i wyślij dane
                         Stream StrumienFTP = zapytanieFTP.GetRequestStream();
 
-                        int zatrzask = plikDysk.Read(buffor, 0, bufforSize);
+                        int przeczytano = plikDysk.Read(buffor, 0, bufforSize);
 
-                        while (zatrzask != 0)
+                        while (przeczytano != 0)
                         {
-                            StrumienFTP.Write(buffor, 0, zatrzask);
-                            zatrzask = plikDysk.Read(buffor, 0, bufforSize);
+                            StrumienFTP.Write(buffor, 0, przeczytano);
+                            przeczytano = plikDysk.Read(buffor, 0, bufforSize);
                         }
 
                         //nazwa pliku i wielkość:
@@ -253,8 +253,8 @@ namespace FTP_upload
                     txtwynik.Text += "NIE WYSŁANO PLIKU / Błąd 1: " + blad.Message + "\r\n";
                 }
 
-                nILeJuzWyslano++;
-                progressBar1.Value = (nILeJuzWyslano * 100) / nIlePlikow;
+                nIleJuzWyslano++;
+                progressBar1.Value = (nIleJuzWyslano * 100) / nIlePlikow;
             }
 
             label5.Text = "Zakończono ładowanie plików";
@@ -317,12 +317,12 @@ namespace FTP_upload
                 string Nadawca = "reports@backupservice.example";
                 string SMTPhost = "backupservice.example";
 
-                string userSMPT = "reports@backupservice.example";
-                string passSMPT = "SMTP_PASSWORD_PLACEHOLDER";
+                string userSMTP = "reports@backupservice.example";
+                string passSMTP = "SMTP_PASSWORD_PLACEHOLDER";
 
                 string SMTPport = txtport.Text; //nawiązanie połączenia na porcie 
                 int SMTPprt = Convert.ToInt32(SMTPport);
-                bool uzyjHaslaSMPT = true;
+                bool uzyjHaslaSMTP = true;
 
                 //utworz adresata
                 System.Net.Mail.MailAddress od = new MailAddress(Nadawca);
@@ -344,9 +344,9 @@ namespace FTP_upload
                 //utwórz protokół SMTP
                 System.Net.Mail.SmtpClient protokol = new System.Net.Mail.SmtpClient(SMTPhost, SMTPprt);
 
-                if (uzyjHaslaSMPT)
+                if (uzyjHaslaSMTP)
                 {
-                    System.Net.NetworkCredential logowanieSMTP = new System.Net.NetworkCredential(userSMPT, passSMPT);
+                    System.Net.NetworkCredential logowanieSMTP = new System.Net.NetworkCredential(userSMTP, passSMTP);
                     protokol.UseDefaultCredentials = false;
                     protokol.Credentials = logowanieSMTP;
                 }
@@ -397,7 +397,7 @@ namespace FTP_upload
 
         }
 
-        private void mini1()
+        private void minimalizuj()
         {
             this.Hide();
             notifyIcon1.Visible = true;
@@ -412,7 +412,7 @@ namespace FTP_upload
 
         private void btZamknijOkno_Click(object sender, EventArgs e)
         {
-            mini1();
+            minimalizuj();
         }
 
        
@@ -454,7 +454,7 @@ namespace FTP_upload
 
         private void btzamknij2_Click(object sender, EventArgs e)
         {
-            mini1();
+            minimalizuj();
         }
 
         private void notifyIcon1_MouseMove(object sender, MouseEventArgs e)
@@ -488,15 +488,15 @@ namespace FTP_upload
 
             sciezka_folder += "\\";
 
-            string co_robic = "";
-            co_robic = dniUpDown.Value.ToString(); // co ile dni uruchomić
+            string co_ile_dni = "";
+            co_ile_dni = dniUpDown.Value.ToString(); // co ile dni uruchomić
             string czas = czas_dlaHarWind.Value.ToString("HH:mm");
             string login_r = txtuser_r.Text;
             string haslo_r = txtpass_r.Text;
 
 
-            string godzinauruchomienia = "/c schtasks /create /ru \"" + login_r.Replace("\"", "") + "\" /rp \"" + haslo_r.Replace("\"", "") + "\" /sc codziennie /mo " + co_robic + " /st " + czas + ":00 /tn ValraNex_FTP /tr \"\\\"" + path + "\\\" \\\"auto\\\"\" ";
-            return godzinauruchomienia;
+            string polecenie = "/c schtasks /create /ru \"" + login_r.Replace("\"", "") + "\" /rp \"" + haslo_r.Replace("\"", "") + "\" /sc codziennie /mo " + co_ile_dni + " /st " + czas + ":00 /tn ValraNex_FTP /tr \"\\\"" + path + "\\\" \\\"auto\\\"\" ";
+            return polecenie;
 
 
         }
@@ -554,25 +554,25 @@ namespace FTP_upload
 
             //parametry użytkownika //strona pierwsza
 
-            string odczytaj = "";
+            string lista_plikow = "";
             for (int i = 0; i < lbPliki.Items.Count; i++)
             {
-                odczytaj += lbPliki.Items[i] + ",";
+                lista_plikow += lbPliki.Items[i] + ",";
 
             }
 
             //bazy SQl
-            string odczytaj_baze = "";
+            string lista_baz = "";
             for (int i = 0; i < lbsqlbazy.Items.Count; i++)
             {
-                odczytaj_baze += lbsqlbazy.Items[i] + ",";
+                lista_baz += lbsqlbazy.Items[i] + ",";
 
 
             }
 
             AppSettingManager.SetApplicationSettingActual("opis_s", txtOpis.Text);
-            AppSettingManager.SetApplicationSettingActual("pliki_s", odczytaj);
-            AppSettingManager.SetApplicationSettingActual("bazy_s", odczytaj_baze);
+            AppSettingManager.SetApplicationSettingActual("pliki_s", lista_plikow);
+            AppSettingManager.SetApplicationSettingActual("bazy_s", lista_baz);
             AppSettingManager.SetApplicationSettingActual("user_s", txtUzytkownik.Text);
             AppSettingManager.SetApplicationSettingActual("haslo_s", txtHaslo.Text);
             AppSettingManager.SetApplicationSettingActual("pasive_s", pasiv.Checked.ToString());
@@ -703,30 +703,30 @@ namespace FTP_upload
         {
             //definujemy coommand i procedury można wykonywać:
 
-            string strgetallproducts = "select name FROM sysdatabases";
+            string zapytanie = "select name FROM sysdatabases";
 
             SqlConnection myConnection = new SqlConnection(ZrobTestConnString());
             myConnection.Open();
 
-            using (SqlDataAdapter myCommand = new SqlDataAdapter(strgetallproducts.ToString(), myConnection))
+            using (SqlDataAdapter adapter = new SqlDataAdapter(zapytanie.ToString(), myConnection))
             {
                 DataSet ds = new DataSet();
                 DataTable dt = new DataTable();
 
-                myCommand.SelectCommand.CommandTimeout = 0;
+                adapter.SelectCommand.CommandTimeout = 0;
 
-                myCommand.Fill(dt);
+                adapter.Fill(dt);
 
-                tbqslbazyodczyt.Text = "";
+                tbsqlbazyodczyt.Text = "";
                 for (int i = -1; i < dt.Rows.Count; i++)
                 {
                     if (i > -1)
                     {
-                        string inne_wiersze = "";
+                        string wiersz = "";
 
-                        inne_wiersze = dt.Rows[i]["name"].ToString() + "\r\n";
+                        wiersz = dt.Rows[i]["name"].ToString() + "\r\n";
 
-                        tbqslbazyodczyt.Text += inne_wiersze;
+                        tbsqlbazyodczyt.Text += wiersz;
                     }
                     myConnection.Close();
                 }
@@ -777,50 +777,50 @@ namespace FTP_upload
 
                         //archiwizuj plik bak ->.gz
 
-                        string gdzie_plik_gz = txtsqlkatalog.Text + "\\" + lbsqlbazy.Items[i].ToString() + ".bak";
+                        string sciezka_bak = txtsqlkatalog.Text + "\\" + lbsqlbazy.Items[i].ToString() + ".bak";
 
-                        FileInfo zapytaniePlikow = new FileInfo(gdzie_plik_gz);
+                        FileInfo plik_bak = new FileInfo(sciezka_bak);
 
 
-                        using (FileStream plikodczyt = zapytaniePlikow.OpenRead())
+                        using (FileStream plikodczyt = plik_bak.OpenRead())
                         {
-                            if ((File.GetAttributes(zapytaniePlikow.FullName) & FileAttributes.Hidden) != FileAttributes.Hidden & zapytaniePlikow.Extension != ".gz")
+                            if ((File.GetAttributes(plik_bak.FullName) & FileAttributes.Hidden) != FileAttributes.Hidden & plik_bak.Extension != ".gz")
                             {
-                                using (FileStream spakujplik = File.Create(zapytaniePlikow.FullName + ".gz"))
+                                using (FileStream spakujplik = File.Create(plik_bak.FullName + ".gz"))
                                 {
-                                    using (GZipStream Strumieniowacz = new GZipStream(spakujplik, CompressionMode.Compress))
+                                    using (GZipStream strumienGZip = new GZipStream(spakujplik, CompressionMode.Compress))
                                     {
-                                        byte[] cons_bufer = null;
-                                        int zadtrzask = 999999999;
+                                        byte[] bufor = null;
+                                        int rozmiar_bufora = 999999999;
 
-                                        while (cons_bufer == null)
+                                        while (bufor == null)
                                         {
                                             try
                                             {
-                                                cons_bufer = new byte[zadtrzask];
+                                                bufor = new byte[rozmiar_bufora];
                                             }
                                             catch
                                             {
-                                                cons_bufer = null;
-                                                zadtrzask -= 10000;
+                                                bufor = null;
+                                                rozmiar_bufora -= 10000;
                                             }
 
                                         }
 
 
                                         int pobralem;
-                                        while ((pobralem = plikodczyt.Read(cons_bufer, 0, cons_bufer.Length)) != 0)
+                                        while ((pobralem = plikodczyt.Read(bufor, 0, bufor.Length)) != 0)
                                         {
-                                            Strumieniowacz.Write(cons_bufer, 0, pobralem);
+                                            strumienGZip.Write(bufor, 0, pobralem);
                                         }
                                     }
                                 }
                             }
                         }
 
-                        if (File.Exists(gdzie_plik_gz))
+                        if (File.Exists(sciezka_bak))
                         {
-                            File.Delete(gdzie_plik_gz);
+                            File.Delete(sciezka_bak);
                         }
 
                     }

@@ -28,7 +28,7 @@ namespace FTP_upload.Tests
             {
                 Kliknij(formularz, "btsqlsprawdz_Click");
 
-                Assert.Equal(string.Concat(bazy.Select(b => b + "\r\n")), Pole<TextBox>(formularz, "tbqslbazyodczyt").Text);
+                Assert.Equal(string.Concat(bazy.Select(b => b + "\r\n")), Pole<TextBox>(formularz, "tbsqlbazyodczyt").Text);
             }
         }
 
