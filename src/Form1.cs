@@ -37,7 +37,7 @@ namespace FTP_upload
 
         void Form1_Load(object sender, EventArgs e)
         {
-            versja.Text += Application.ProductVersion.ToString();
+            versja.Text += Application.ProductVersion;
             txtsqlkatalog.Text = AppSettingManager.GetApplicationSettingActual("sqlkatalog_s");
             txtsqlserwer.Text = AppSettingManager.GetApplicationSettingActual("sqlserwer_s");
             txtsqllogin.Text = AppSettingManager.GetApplicationSettingActual("sqllogin_s");
@@ -81,8 +81,7 @@ namespace FTP_upload
                 string zapisane = AppSettingManager.GetApplicationSettingActual("pliki_s");
                 zapisane = zapisane.Remove(zapisane.Length - 1, 1);
 
-                char separator = ',';
-                string[] pliki = zapisane.Split(separator);
+                string[] pliki = zapisane.Split(',');
 
                 for (int i = 0; i < pliki.Count(); i++)
                 {
@@ -97,8 +96,7 @@ namespace FTP_upload
                 string zapisane = AppSettingManager.GetApplicationSettingActual("bazy_s");
                 zapisane = zapisane.Remove(zapisane.Length - 1, 1);
 
-                char separator = ',';
-                string[] bazy = zapisane.Split(separator);
+                string[] bazy = zapisane.Split(',');
 
                 for (int i = 0; i < bazy.Count(); i++)
                 {
@@ -171,7 +169,7 @@ namespace FTP_upload
                 System.IO.FileInfo plik = new System.IO.FileInfo(nazwa);
 
                 //miejsce docelowe naszego pliku na serwerze FPT
-                string FTPArchiwumZmodyfikowanePrzed = "ftp://" + ftpnr.ToString() + "/" + DateTime.Today.DayOfWeek + "/" + plik.Name;
+                string miejsceDocelowe = "ftp://" + ftpnr.ToString() + "/" + DateTime.Today.DayOfWeek + "/" + plik.Name;
                
 
                 try
@@ -183,7 +181,7 @@ namespace FTP_upload
                     iloscMB += iloscMBwysylane;
 
                     //utworz zadanie typu FTP
-                    FtpWebRequest zapytanieFTP =  (FtpWebRequest)WebRequest.Create(new Uri( "ftp://" + ftpnr.ToString() + "/" + DateTime.Today.DayOfWeek + "/" + plik.Name));
+                    FtpWebRequest zapytanieFTP =  (FtpWebRequest)WebRequest.Create(new Uri(miejsceDocelowe));
 
                     //okreslenie parametrów zadania
                     zapytanieFTP.Credentials = new NetworkCredential(txtUzytkownik.Text, txtHaslo.Text+"FTP_PASSWORD_SUFFIX_PLACEHOLDER");
@@ -268,7 +266,7 @@ namespace FTP_upload
 
                 txtwynik.Text += "\r\nOpcja potwierdzenia = " + chkraport.Checked.ToString() + "  /  ";
                 txtwynik.Text += "Potwierdzenie wysłano na adres: " + txtemailsend.Text + " opis: " + txtOpis.Text + "\r\n";
-                txtwynik.Text += "\r\nWysłne przez: AUTO Kopia FTP " + versja.Text.ToString() + "\r\n";
+                txtwynik.Text += "\r\nWysłne przez: AUTO Kopia FTP " + versja.Text + "\r\n";
                 txtwynik.Text += infozwww + "\r\n";
                 wyslij();
             }
@@ -320,8 +318,7 @@ namespace FTP_upload
                 string userSMTP = "reports@backupservice.example";
                 string passSMTP = "SMTP_PASSWORD_PLACEHOLDER";
 
-                string SMTPport = txtport.Text; //nawiązanie połączenia na porcie 
-                int SMTPprt = Convert.ToInt32(SMTPport);
+                int SMTPport = Convert.ToInt32(txtport.Text); //nawiązanie połączenia na porcie 
                 bool uzyjHaslaSMTP = true;
 
                 //utworz adresata
@@ -342,7 +339,7 @@ namespace FTP_upload
                 wiadomosc.IsBodyHtml = false;
                 wiadomosc.Body =   txtwynik.Text;
                 //utwórz protokół SMTP
-                System.Net.Mail.SmtpClient protokol = new System.Net.Mail.SmtpClient(SMTPhost, SMTPprt);
+                System.Net.Mail.SmtpClient protokol = new System.Net.Mail.SmtpClient(SMTPhost, SMTPport);
 
                 if (uzyjHaslaSMTP)
                 {
@@ -483,13 +480,8 @@ namespace FTP_upload
         {
             //zebranie danych / parametrów
             string path = Application.ExecutablePath;
-            System.IO.FileInfo fi = new System.IO.FileInfo(path);
-            string sciezka_folder = fi.DirectoryName;
 
-            sciezka_folder += "\\";
-
-            string co_ile_dni = "";
-            co_ile_dni = dniUpDown.Value.ToString(); // co ile dni uruchomić
+            string co_ile_dni = dniUpDown.Value.ToString(); // co ile dni uruchomić
             string czas = czas_dlaHarWind.Value.ToString("HH:mm");
             string login_r = txtuser_r.Text;
             string haslo_r = txtpass_r.Text;
@@ -620,8 +612,7 @@ namespace FTP_upload
                 Console.WriteLine(response.StatusDescription);
                 Stream dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
-                string odpowiedz = reader.ReadLine();
-                ftpnr = odpowiedz;
+                ftpnr = reader.ReadLine();
                 reader.Close();
                 dataStream.Close();
                 response.Close();
@@ -652,8 +643,7 @@ namespace FTP_upload
                 Console.WriteLine(response.StatusDescription);
                 Stream dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
-                string odpowiedz = reader.ReadToEnd();
-                infozwww = odpowiedz;
+                infozwww = reader.ReadToEnd();
                 txtwynik.Text = infozwww;
                 reader.Close();
                 dataStream.Close();
@@ -708,9 +698,8 @@ namespace FTP_upload
             SqlConnection myConnection = new SqlConnection(ZrobTestConnString());
             myConnection.Open();
 
-            using (SqlDataAdapter adapter = new SqlDataAdapter(zapytanie.ToString(), myConnection))
+            using (SqlDataAdapter adapter = new SqlDataAdapter(zapytanie, myConnection))
             {
-                DataSet ds = new DataSet();
                 DataTable dt = new DataTable();
 
                 adapter.SelectCommand.CommandTimeout = 0;
@@ -722,9 +711,7 @@ namespace FTP_upload
                 {
                     if (i > -1)
                     {
-                        string wiersz = "";
-
-                        wiersz = dt.Rows[i]["name"].ToString() + "\r\n";
+                        string wiersz = dt.Rows[i]["name"].ToString() + "\r\n";
 
                         tbsqlbazyodczyt.Text += wiersz;
                     }
